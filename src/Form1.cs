@@ -219,6 +219,7 @@ namespace make
                 targetFolder = MyUtil.MyCombine(ifxFolder, "runtime\\tran");
                 includeFolders[0] = MyUtil.MyCombine(ifxFolder, "dev\\var\\sys");
                 includeFolders[1] = MyUtil.MyCombine(ifxFolder, "dev\\var\\include");
+                monitorIncludeFolders();
 
                 swiftMake = MyUtil.MyCombine(ifxFolder, "DevTools\\swiftMapper\\m.js");
                 swiftDDFile = MyUtil.MyCombine(ifxFolder, "Dev\\swiftDef\\swiftdd.xml");

@@ -1,0 +1,7 @@
+namespace make
+{
+    public interface IChangeNotify
+    {
+        void notify(string changeType, string info1, string info2);
+    }
+}
