@@ -90,7 +90,7 @@ namespace make.Tests
 
         public void Click(string control)
         {
-            var c = typeof(Form1).GetField(control, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            var c = Get<object>(control);
             if (c is ToolStripItem)
                 ((ToolStripItem)c).PerformClick();
             else
