@@ -120,6 +120,7 @@ namespace make
             // parameterless overload also waits for the async output and error readers to reach
             // end of stream, so buf and errorBuf are complete before they are read below.
             proc.WaitForExit();
+            proc.Dispose();
             if (errorBuf.ToString().Length > 0)
             {
                 AppendTextBox(string.Format("\n\n------- Compile [{0}] with errors -------\n", hint), textBox3, false);
@@ -494,7 +495,7 @@ namespace make
             string cmd = string.Format("running {0} {1} {2}", parm1, helpFile, target);
             setStatus(cmd);
             AppendTextBox(cmd, textBox2, true);
-            RunWithRedirect(parm1, helpFile + " " + target, "help.xsl");
+            RunWithRedirect(parm1, "\"" + helpFile + "\" \"" + target + "\"", "help.xsl");
             setStatus("Done");
         }
 
@@ -636,8 +637,9 @@ namespace make
                     Process.Start(startInfo);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -25,7 +25,7 @@ namespace make.Tests
             string stubs = findStubs();
             Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "bin") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             Environment.SetEnvironmentVariable("NODE_PATH", Path.Combine(stubs, "node_modules"));
-            Root = Path.Combine(Path.GetTempPath(), "make-" + Guid.NewGuid().ToString("N"));
+            Root = Path.Combine(Path.GetTempPath(), "make ws-" + Guid.NewGuid().ToString("N"));
             copy(Path.Combine(stubs, "ifx"), Root);
             Directory.SetCurrentDirectory(Path.Combine(Root, "DevTools"));
 
