@@ -302,9 +302,8 @@ namespace make
                 // also lets queued UI events run in the middle of the loop.
                 Application.DoEvents();
                 var manifest = readManifest(folder.FullName);
-                var item = new ListViewItem(folder.Name);
-                item.Tag = folder.FullName;
-                ListViewItem lvi = item;
+                var lvi = new ListViewItem(folder.Name);
+                lvi.Tag = folder.FullName;
                 // NameValueCollection returns null for a missing key, so a folder without
                 // _manifest.txt or without a name= line gets an empty description cell.
                 lvi.SubItems.Add(manifest["name"]);
@@ -346,10 +345,9 @@ namespace make
             // "compiled/total", for example "7/9", and less is true when any file still needs
             // compiling.
             FileInfo[] varFiles = dir.GetFiles(string.Format("{0}????.var", appType));
-            int compiled = 0; ;
+            int compiled = 0;
             foreach (FileInfo file in varFiles)
             {
-                string js = Path.GetFileNameWithoutExtension(file.Name) + ".js";
                 if (!isNeedCompile(file.FullName))
                     compiled++;
             }
@@ -624,7 +622,6 @@ namespace make
                 var col = info.Item.SubItems.IndexOf(info.SubItem);
                 if (col == 0)
                 {
-                    string args = string.Format("{0}", UserProfile.Editor);
                     var startInfo = new ProcessStartInfo();
                     startInfo.FileName = UserProfile.Editor;
                     var path = info.Item.Tag.ToString();
