@@ -143,7 +143,7 @@ namespace make
                 errorBuf.Append(e.Data + "\r\n");
         }
 
-        public delegate void MyDelegate(string value, TextBox textBox, bool scroolToEnd);
+        public delegate void MyDelegate(string value, TextBox textBox, bool scrollToEnd);
 
         public void AppendTextBox(string value, TextBox textBox, bool scrollToEnd)
         {
