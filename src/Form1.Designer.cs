@@ -1,5 +1,3 @@
-using System;
-
 namespace make
 {
     partial class Form1
