@@ -337,7 +337,6 @@ namespace make
         {
 
             string sourceFolder = MyUtil.MyCombine(tranFolder, appType);
-            string targetFolder = MyUtil.MyCombine(this.targetFolder, appType);
 
             DirectoryInfo dir = new DirectoryInfo(sourceFolder);
             // "????" matches exactly four more characters, so with a one-letter appType only
